@@ -17,6 +17,7 @@ public class Clouds : MonoBehaviour {
         }
         pos = transform.position;
         t=0f;
+        UpdateWidth();
 
         // The copy runs Start, finds clouds already set and returns, so it never scrolls on its
         // own and only moves as a child of this object.
@@ -30,13 +31,7 @@ public class Clouds : MonoBehaviour {
         if (clouds != this) {
             return;
         }
-        if (GetComponent<SpriteRenderer> () != null) {
-            width = GetComponent<SpriteRenderer> ().bounds.size.x;
-        }
-        if (GetComponent<Image> () != null) {
-            // Image clouds count as 1920 reference pixels wide, scaled by screen height.
-            width = 1920 * Camera.main.pixelHeight / 1080;
-        }
+        UpdateWidth();
         // At speed 1, t goes from 0 to 1 in 50 seconds and then snaps back, so each cycle moves
         // one width to the right.
         t+=Time.deltaTime*0.02f*speed;
@@ -45,4 +40,14 @@ public class Clouds : MonoBehaviour {
         }
         transform.position=pos+Vector3.right*t*width;
 	}
+
+    void UpdateWidth () {
+        if (GetComponent<SpriteRenderer> () != null) {
+            width = GetComponent<SpriteRenderer> ().bounds.size.x;
+        }
+        if (GetComponent<Image> () != null) {
+            // Image clouds count as 1920 reference pixels wide, scaled by screen height.
+            width = 1920 * Camera.main.pixelHeight / 1080;
+        }
+    }
 }

@@ -221,5 +221,6 @@ public class HiddenObjectScene : MonoBehaviour {
 
 	void Update () {
 		lastTimeObjectFound+=Time.deltaTime;
+		HandleTouch();
 	}
 }

@@ -129,7 +129,8 @@ public class Map : UIElement
         fullversion = Settings.settings.fullversion;
 
         shopbutton = transform.Find("shopbutton").gameObject;
-        shopbutton.SetActive(false);
+        shopbutton.SetActive(!fullversion);
+        shopbutton.GetComponent<Button>().onClick.AddListener(() => { AudioManager.Sfx("btn"); Shop.wnd.Show(); });
 
         if (MusicManager.manager != null)
         {

@@ -90,8 +90,6 @@ public class Menu : MonoBehaviour
         // Called every frame; PlayMusic does nothing when "menu" is already the playing track.
         MusicManager.manager.PlayMusic("menu");
 
-        // prevProfile is never updated here, so once a profile is set this branch runs and reloads
-        // the player every frame.
         if (prevProfile != Settings.settings.profile && Settings.settings.profile != -1)
         {
             Player.player.id = Settings.settings.profile;
@@ -99,6 +97,7 @@ public class Menu : MonoBehaviour
 
             profile.text = LocalizedString.Localize("welcome", false) + " " + Player.player.name;
         }
+        prevProfile = Settings.settings.profile;
 
 
         // With no profile (-1), the name prompt is shown with no cancel button, and the first

@@ -5,14 +5,6 @@ namespace DataTypes{
     public partial class SheetLang : IEnumerable
     {
         /// <summary>
-        /// The positional, key and named accessors below all read this one array, so it must be set
-        /// before any member is used. While it is null, every member throws a
-        /// NullReferenceException. The named properties assume at least 428 rows, in the order they
-        /// list.
-        /// </summary>
-        private Lang[] _rows;
-
-        /// <summary>
         /// The enumerator is given the sheet rather than a copy of the rows, so a foreach over the
         /// sheet works from the sheet itself.
         /// </summary>

@@ -4,15 +4,6 @@ using DataTypes;
 
 namespace DataTypes {
     public partial class SheetLang : IEnumerable {
-        /// <summary>
-        /// Rows are read only by fixed position. Every property below returns one hard-coded index,
-        /// so the array must hold at least 1510 entries in exactly the sheet's row order. A shorter
-        /// array makes the later getters throw IndexOutOfRangeException. A null array makes every
-        /// getter and the enumerator throw NullReferenceException. Inserting or deleting a row
-        /// shifts every index after it, so each later property then returns a different entry
-        /// without any error.
-        /// </summary>
-        private DataTypes.Lang[] _rows;
 		/// <summary>
 		/// The numeric suffix in these puzzle_5_word names is not an index. The suffixes skip (522,
 		/// 530, 536 …), while the rows run from 1232 to 1288 with no gaps. Building a name from a
