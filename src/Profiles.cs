@@ -51,7 +51,7 @@ public class Profiles : MonoBehaviour
         transform.Find("new").GetComponent<Button>().onClick.AddListener(() =>
         {
             AudioManager.Sfx("btn");
-            int free = slots.FindIndex((s) => !Saved(slots.IndexOf(s)));
+            int free = FirstId(false);
             if (free == -1)
             {
                 MessageBox.wnd.Show("toomanyprofiles", false);
@@ -85,7 +85,7 @@ public class Profiles : MonoBehaviour
                 // name, and the profile it makes starts fresh.
                 if (picked == Settings.settings.profile)
                 {
-                    Settings.settings.profile = slots.FindIndex((s) => Saved(slots.IndexOf(s)));
+                    Settings.settings.profile = FirstId(true);
                     if (Settings.settings.profile == -1)
                     {
                         Player.player.Defaults();
@@ -110,6 +110,19 @@ public class Profiles : MonoBehaviour
         Player profile = new Player();
         profile.id = id;
         return profile.Load();
+    }
+
+    // The first id that has a save (or has none), -1 when there is no such id.
+    private int FirstId(bool saved)
+    {
+        for (int i = 0; i < slots.Count; i++)
+        {
+            if (Saved(i) == saved)
+            {
+                return i;
+            }
+        }
+        return -1;
     }
 
     private void Refresh()

@@ -21,6 +21,7 @@ public class LevelTests : GameTest
         {
             Run("click level/" + Target(0).name);
             Assert.Contains(Target(0), Player.player.foundobjects);
+            Assert.True(Find<AudioSource>("audio/found").isPlaying);
             Run("wait 1.2");
         }
         Assert.True(Find("win").activeSelf);
