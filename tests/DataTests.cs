@@ -102,8 +102,8 @@ public class DataTests : GameTest
         JSONNode json = JSON.Parse(" {\"name\": \"A \\\"B\\\"\\n\", \"stars\": 3, \"flags\": [true, null, 2.5], \"map\": {\"x\": -1e2}} ");
         Assert.Equal("A \"B\"\n", json["name"].Value);
         Assert.Equal(3, json["stars"].AsInt);
-        Assert.True(json["flags"][0].AsBool);
-        Assert.True(json["flags"][1].IsNull);
+        Assert.Equal("true", json["flags"][0].Value);
+        Assert.Equal(JSONNodeType.NullValue, json["flags"][1].Tag);
         Assert.Equal(-100f, json["map"]["x"].AsFloat);
 
         Assert.Equal(string.Empty, json["missing"].Value);
