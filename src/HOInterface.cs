@@ -15,10 +15,12 @@ public class HOInterface : MonoBehaviour
 
     private List<Text> names;
     private List<Image> silhouettes;
-    private Dictionary<GameObject, string> mixed;
+    private Dictionary<GameObject, string> shown;
 
     private Text score;
     private Text itemsleft;
+    private string scoreLabel;
+    private string itemsleftLabel;
 
     private GameObject bonus;
     private GameObject hintmark;
@@ -33,7 +35,7 @@ public class HOInterface : MonoBehaviour
 
         names = new List<Text>();
         silhouettes = new List<Image>();
-        mixed = new Dictionary<GameObject, string>();
+        shown = new Dictionary<GameObject, string>();
         foreach (Transform slot in transform.Find("list"))
         {
             names.Add(slot.GetComponent<Text>());
@@ -42,6 +44,8 @@ public class HOInterface : MonoBehaviour
 
         score = transform.Find("score").GetComponent<Text>();
         itemsleft = transform.Find("itemsleft").GetComponent<Text>();
+        scoreLabel = LocalizedString.Localize("score");
+        itemsleftLabel = LocalizedString.Localize("itemsleft");
 
         // Templates, copied for each bonus, hint and miss.
         bonus = transform.Find("bonus").gameObject;
@@ -152,22 +156,20 @@ public class HOInterface : MonoBehaviour
                 silhouettes[i].sprite = item.GetComponent<Image>().sprite;
                 silhouettes[i].color = Color.black;
             }
-            else if (playmode == 2)
-            {
-                if (!mixed.ContainsKey(item))
-                {
-                    mixed[item] = Mix(LocalizedString.Localize(item.name));
-                }
-                names[i].text = mixed[item];
-            }
             else
             {
-                names[i].text = LocalizedString.Localize(item.name);
+                // Each name is worked out once, so mixed-up letters keep their order.
+                if (!shown.ContainsKey(item))
+                {
+                    string name = LocalizedString.Localize(item.name);
+                    shown[item] = playmode == 2 ? Mix(name) : name;
+                }
+                names[i].text = shown[item];
             }
         }
 
-        score.text = LocalizedString.Localize("score") + " " + Player.player.score;
-        itemsleft.text = LocalizedString.Localize("itemsleft") + " " + items.Count;
+        score.text = scoreLabel + " " + Player.player.score;
+        itemsleft.text = itemsleftLabel + " " + items.Count;
 
         if (items.Count > 0)
         {

@@ -247,7 +247,7 @@ namespace UnityEngine
             kept.Remove(go);
         }
 
-        internal static IEnumerable<GameObject> Roots()
+        internal static List<GameObject> Roots()
         {
             return objects.FindAll(go => go.transform.parent == null);
         }
@@ -284,7 +284,7 @@ namespace UnityEngine.SceneManagement
 
         public GameObject[] GetRootGameObjects()
         {
-            return new List<GameObject>(EngineHost.Roots()).ToArray();
+            return EngineHost.Roots().ToArray();
         }
     }
 
