@@ -194,7 +194,7 @@ public static class Builders
         Picture("star", map.transform, -800, 450);
         GameObject viewport = Node("viewport", Node("list", map.transform).transform);
         viewport.AddComponent<RectMask2D>();
-        Node("content", viewport.transform);
+        Node("content", viewport.transform).AddComponent<HorizontalLayoutGroup>().spacing = 650;
         Label("count", Node("top", map.transform, -700, 450).transform, null);
         Label("text", Node("about", map.transform, 0, -400).transform, null);
         Btn("left", map.transform, null, -850, 0);
@@ -231,7 +231,8 @@ public static class Builders
             if (!objects.Contains(keys[i]))
                 objects.Add(keys[i]);
         }
-        for (int i = keys.IndexOf("scene_" + scene + "_desc") + 1; objects.Count == 0 && i < keys.Count && IsObject(keys[i]); i++)
+        bool noneBefore = objects.Count == 0;
+        for (int i = keys.IndexOf("scene_" + scene + "_desc") + 1; noneBefore && i < keys.Count && IsObject(keys[i]); i++)
         {
             if (!objects.Contains(keys[i]))
                 objects.Add(keys[i]);
@@ -239,9 +240,11 @@ public static class Builders
         return objects;
     }
 
+    // The puzzle scenes' own texts (puzzle_1 ... puzzle_5_word_..., puzzle_reset) are no objects;
+    // puzzle_piece is one.
     static bool IsObject(string key)
     {
-        return !key.StartsWith("scene_") && !key.StartsWith("puzzle") && !key.StartsWith("tutorial") && !key.StartsWith("desc");
+        return !key.StartsWith("scene_") && !(key.StartsWith("puzzle") && key != "puzzle_piece") && !key.StartsWith("tutorial") && !key.StartsWith("desc");
     }
 
     static void LevelInterface()

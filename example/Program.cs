@@ -197,7 +197,7 @@ public static class Commands
         sb.Append(path);
         Text text = go.GetComponent<Text>();
         if (text != null)
-            sb.Append(" \"" + text.text + "\"");
+            sb.Append(" \"" + text.text + "\"" + (text.color.Equals(Color.white) ? string.Empty : " " + text.color));
         InputField input = go.GetComponent<InputField>();
         if (input != null)
             sb.Append(" input \"" + input.text + "\"");

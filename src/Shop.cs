@@ -42,6 +42,7 @@ public class Shop : MonoBehaviour {
 		Player.player.pause = true;
 		gameObject.SetActive(true);
 		close = false;
+		connectingClicks = 0;
 		t = 0.8f;
 		connecting.SetActive(false);
 		// Starting at t=0.8 gives alpha (0.8-0.8)/0.2 = 0, so the window opens fully transparent

@@ -108,6 +108,7 @@ public class Talk : MonoBehaviour {
 			return;
 		} else {
 			Player.player.settings.Add(scene);
+			Player.player.Save();
 		}
 		foreach (var d in Data.dialogs) {
 			if (scene==d.scene && d._event == dlg) {

@@ -70,18 +70,22 @@ public class LevelTests : GameTest
     [Fact]
     public void TargetsAreTwelve_SixOnTheFirstVenice_AllForCheats_WithAtMostTwelveDecoys()
     {
-        StartLevel("ho3", 0);
-        Assert.Equal(12, Player.player.items.Count);
-        Transform level = Find("level").transform;
-        var decoys = level.Cast<Transform>().Where(t => t.gameObject.activeSelf && !t.name.Contains("shadow") && !Player.player.items.Contains(t.gameObject));
-        Assert.Equal(12, decoys.Count());
-        foreach (Transform t in level)
+        Assert.Contains("puzzle_piece", Builders.LevelObjects("ho5"));
+        foreach (string scene in new[] { "ho3", "ho5", "ho14" })
         {
-            Transform shadow = level.Find(t.name + "_shadow");
-            if (shadow != null)
-                Assert.Equal(t.gameObject.activeSelf, shadow.gameObject.activeSelf);
-            if (shadow != null && Player.player.items.Contains(t.gameObject))
-                Assert.False(shadow.GetComponent<CanvasGroup>().blocksRaycasts);
+            StartLevel(scene, 0);
+            Assert.Equal(12, Player.player.items.Count);
+            Transform level = Find("level").transform;
+            var decoys = level.Cast<Transform>().Where(t => t.gameObject.activeSelf && !t.name.Contains("shadow") && !Player.player.items.Contains(t.gameObject));
+            Assert.Equal(12, decoys.Count());
+            foreach (Transform t in level)
+            {
+                Transform shadow = level.Find(t.name + "_shadow");
+                if (shadow != null)
+                    Assert.Equal(t.gameObject.activeSelf, shadow.gameObject.activeSelf);
+                if (shadow != null && Player.player.items.Contains(t.gameObject))
+                    Assert.False(shadow.GetComponent<CanvasGroup>().blocksRaycasts);
+            }
         }
 
         StartLevel("ho1", 0, "C H E A T S");
@@ -197,10 +201,12 @@ public class LevelTests : GameTest
         Assert.Equal(6, Player.player.items.Count);
         Assert.Equal(Player.player.items[0].name, Find<Text>("interface/list/slot0").text);
 
+        // The hint's letters, as show prints them green, spell a listed word one way or the other.
         Run("click interface/hint");
-        Assert.Contains(Find("puzzle").GetComponentsInChildren<Text>(), t => t.color.Equals(Color.green));
+        string green = string.Concat(Run("show").Split('\n').Where(l => l.StartsWith("puzzle/letter(Clone)") && l.Contains("RGBA(0, 1, 0, 1)")).Select(l => l.Split('"')[1]));
+        Assert.Contains(Player.player.items, w => w.name == green || new string(w.name.Reverse().ToArray()) == green);
         Run("wait 3.1");
-        Assert.DoesNotContain(Find("puzzle").GetComponentsInChildren<Text>(), t => t.color.Equals(Color.green));
+        Assert.DoesNotContain("RGBA(0, 1, 0, 1)", Run("show"));
 
         bool reversed = true;
         while (Player.player.items.Count > 0)

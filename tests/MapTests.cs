@@ -21,6 +21,8 @@ public class MapTests : GameTest
         Assert.Equal("2", Find<Text>(Slot("ho2") + "/unlock/price").text);
         Assert.Equal(LocalizedString.Localize("scene_ho1_desc"), Find<Text>("map/about/text").text);
         Assert.False(Find("map/left").activeSelf);
+        for (int i = 0; i < 20; i++)
+            Assert.Equal(960f + 650 * i, Find(Slot(Data.scenes[i].id)).transform.position.x);
 
         Run("click " + Slot("ho4") + "/selection");
         Assert.Equal(3, Player.player.activeSlot);
@@ -30,6 +32,7 @@ public class MapTests : GameTest
         Run("wait 0.6");
         Assert.Equal(4, Player.player.activeSlot);
         Assert.Equal(-650f, Find(content).transform.localPosition.x, 1);
+        Assert.Equal(960f, Find(Slot("ho2")).transform.position.x, 1);
         Assert.True(Find("map/left").activeSelf);
         for (int i = 0; i < 17; i++)
         {
@@ -53,6 +56,16 @@ public class MapTests : GameTest
         list.localPosition = new Vector2(-1500, 0);
         Run("wait 2");
         Assert.Equal(-1300f, list.localPosition.x, 1);
+        Assert.Equal(960f, Find(Slot("ho3")).transform.position.x, 1);
+
+        // A save with the third slot selected opens with it at the centre.
+        Player profile = Profile("Anna", 0, "gamestart", "map");
+        profile.activeSlot = 2;
+        profile.mapPosition = new Vector2(-1300, 0);
+        Start(profile);
+        Run("click menu/play");
+        Run("wait 1.1");
+        Assert.Equal(960f, Find(Slot("ho3")).transform.position.x, 1);
     }
 
     [Fact]
@@ -106,22 +119,30 @@ public class MapTests : GameTest
         Console.SetOut(log);
         try
         {
-            Run("click map/shopbutton");
-            Assert.True(Find("shop").activeSelf);
-            Assert.True(Player.player.pause);
-            Run("click shop/buynow");
-            Assert.True(Find("shop/connecting").activeSelf);
+            // Each opening counts its own five taps.
+            for (int opening = 0; opening < 2; opening++)
+            {
+                Run("click map/shopbutton");
+                Assert.True(Find("shop").activeSelf);
+                Assert.True(Player.player.pause);
+                Run("click shop/buynow");
+                Assert.True(Find("shop/connecting").activeSelf);
+                for (int i = 0; i < 4; i++)
+                    Run("click shop/connecting");
+                Run("wait 0.5");
+                Assert.True(Find("shop").activeSelf);
+                Run("click shop/connecting");
+                Run("wait 0.5");
+                Assert.False(Find("shop").activeSelf);
+                Assert.False(Player.player.pause);
+            }
             Assert.Contains("buying: fullversion", log.ToString());
         }
         finally
         {
             Console.SetOut(console);
         }
-        for (int i = 0; i < 5; i++)
-            Run("click shop/connecting");
-        Run("wait 0.5");
-        Assert.False(Find("shop").activeSelf);
-        Assert.False(Player.player.pause);
+        Assert.False(Settings.settings.fullversion);
 
         Run("click map/shopbutton");
         Run("click shop/cancel");
@@ -168,5 +189,24 @@ public class MapTests : GameTest
         Run("wait 1.1");
         Assert.Equal("map", Scene);
         Assert.False(Find("talk").activeSelf);
+
+        // A level's dialog seen once stays seen after the menu loads the profile again.
+        Player profile = Profile("Anna", 0, "gamestart", "map");
+        profile.UnlockLevel("puzzle_5");
+        Start(profile);
+        foreach (bool dialog in new[] { true, false })
+        {
+            Run("click menu/play");
+            Run("wait 1.1");
+            Run("click " + Slot("puzzle_5") + "/play");
+            Run("wait 1.1");
+            Assert.Equal(dialog, Find("talk").activeSelf);
+            Run("click talk/frame/continue");
+            Run("click interface/quitmap");
+            Run("click msgbox/msgboxyes");
+            Run("wait 1.1");
+            Run("click map/close");
+            Run("wait 1.1");
+        }
     }
 }

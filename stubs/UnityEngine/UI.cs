@@ -84,6 +84,27 @@ namespace UnityEngine.UI
     {
     }
 
+    /// <summary>
+    /// Lays its active children out side by side from its own origin, each spacing units after the
+    /// one before it, every frame.
+    /// </summary>
+    public class HorizontalLayoutGroup : MonoBehaviour
+    {
+        public float spacing;
+
+        private void Update()
+        {
+            float x = 0;
+            foreach (Transform child in transform)
+            {
+                if (!child.gameObject.activeSelf)
+                    continue;
+                child.localPosition = new Vector3(x, child.localPosition.y);
+                x += spacing;
+            }
+        }
+    }
+
     public class Selectable : Behaviour
     {
         public enum Transition { None, ColorTint }
