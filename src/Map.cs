@@ -365,6 +365,11 @@ public class Map : UIElement
 
             unlock.onClick.AddListener(() =>
             {
+                // Stars are spent when the star lands, so no other unlock starts while one flies.
+                if (star.activeSelf)
+                {
+                    return;
+                }
                 if (Player.player.stars < e.unlock)
                 {
                     MessageBox.wnd.Show("morestars", false);

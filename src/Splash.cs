@@ -24,7 +24,7 @@ public class Splash : MonoBehaviour {
 		texture = localFile.texture;
 		// A missing file yields a null sprite, which the callback treats as the end of the splash
 		// sequence.
-		if (localFile!=null && localFile.texture!=null) {
+		if (string.IsNullOrEmpty(localFile.error) && localFile.texture!=null) {
 			// Pivot (0,0) puts the sprite origin at its bottom-left corner.
 			sprite = Sprite.Create((texture as Texture2D), new Rect(0.0f, 0.0f, texture.width, texture.height), new Vector2(0, 0));
 		}

@@ -210,11 +210,11 @@ public class Word : MonoBehaviour {
 	Vector2 GetPositionFromMouse() {
 		Vector3 p = mObjData[0].transform.position;
 		Vector3 r = mObjData[mObjData.Count-1].transform.position;
-		float deltaX = (r.x - p.x) / mW;
-		float deltaY = (r.y - p.y) / mH;
+		float deltaX = (r.x - p.x) / (mW - 1);
+		float deltaY = (r.y - p.y) / (mH - 1);
 		Vector3 m = (Input.mousePosition-p);
-		float cx = m.x / deltaX;
-		float cy = m.y / deltaY;
+		float cx = m.x / deltaX + 0.5f;
+		float cy = m.y / deltaY + 0.5f;
 		if (cx>-0.5f && cx<mW+0.5f && cy>-0.5f && cy<mH+0.5f) {
 			if (cx>=mW) { cx = mW - 1; } if (cy>=mH) { cy = mH - 1; }
 			if (cx<0) { cx = 0; } if (cy<0) { cy = 0; }

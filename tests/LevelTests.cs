@@ -208,6 +208,8 @@ public class LevelTests : GameTest
         Run("wait 3.1");
         Assert.DoesNotContain("RGBA(0, 1, 0, 1)", Run("show"));
 
+        // The drags press 20 pixels (two fifths of a letter) right of the letters' centres for the
+        // first word and left of them for the others.
         bool reversed = true;
         while (Player.player.items.Count > 0)
         {
@@ -215,9 +217,9 @@ public class LevelTests : GameTest
             foreach ((Vector2 from, Vector2 to) in Placements(Player.player.items[0].name))
             {
                 if (reversed)
-                    Run("drag " + to.x + " " + to.y + " " + from.x + " " + from.y);
+                    Run("drag " + (to.x + 20) + " " + to.y + " " + (from.x + 20) + " " + from.y);
                 else
-                    Run("drag " + from.x + " " + from.y + " " + to.x + " " + to.y);
+                    Run("drag " + (from.x - 20) + " " + from.y + " " + (to.x - 20) + " " + to.y);
                 if (Player.player.items.Count < left)
                     break;
             }

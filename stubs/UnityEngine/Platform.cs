@@ -184,11 +184,14 @@ namespace UnityEngine
     public class WWW
     {
         public Texture2D texture;
+        public string error;
         public bool isDone = true;
 
         public WWW(string url)
         {
             texture = Texture2D.Read(new Uri(url).LocalPath);
+            if (texture == null)
+                error = "cannot read " + url;
         }
     }
 
