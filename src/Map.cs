@@ -185,8 +185,7 @@ public class Map : UIElement
         while (t < 1)
         {
             t += Time.deltaTime;
-            var pos = content.transform.localPosition;
-            pos = v * slotSize * Time.deltaTime * 4;
+            var pos = v * slotSize * Time.deltaTime * 4;
 
             // The sine gives zero sideways offset at t=0 and t=1 and the largest offset at t=0.5.
             float offset = Mathf.Sin(t * Mathf.PI) * ((defaultPos - pos).magnitude) * 0.005f;

@@ -229,9 +229,7 @@ public class Word : MonoBehaviour {
 			if (!selecting) {
 				var pos = GetPositionFromMouse();
 				if (pos.x != -1 && pos.y != -1) {
-					int spX = (int)pos.x;
-					int spY = (int)pos.y;
-					startX = spX; startY = spY;
+					startX = (int)pos.x; startY = (int)pos.y;
 					endX = startX; endY = startY;
 				} else {
 					startX = -1; startY = -1;
