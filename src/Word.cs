@@ -311,13 +311,13 @@ public class Word : MonoBehaviour {
 		                		RectTransform rt = selection.GetComponent<RectTransform>();
 		                		newS.GetComponent<RectTransform>().sizeDelta = rt.sizeDelta;
 		                		List<Color> cl = new List<Color>();
-		                		float teta = 0.3f;
-		                		cl.Add(new Color(1, 0, 0, teta));
-		                		cl.Add(new Color(1, 0, 1, teta));
-		                		cl.Add(new Color(0, 0, 1, teta));
-		                		cl.Add(new Color(1, 1, 0, teta));
-		                		cl.Add(new Color(0, 1, 1, teta));
-		                		cl.Add(new Color(0, 0, 1, teta));
+		                		float alpha = 0.3f;
+		                		cl.Add(new Color(1, 0, 0, alpha));
+		                		cl.Add(new Color(1, 0, 1, alpha));
+		                		cl.Add(new Color(0, 0, 1, alpha));
+		                		cl.Add(new Color(1, 1, 0, alpha));
+		                		cl.Add(new Color(0, 1, 1, alpha));
+		                		cl.Add(new Color(0, 0, 1, alpha));
 		                		newS.GetComponent<Image>().color = cl[Random.Range(0, cl.Count)];
 		                		// Moving the copy first keeps the kept highlight behind the
 		                		// letters.
