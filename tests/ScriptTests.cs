@@ -13,18 +13,16 @@ public class Keeper : Singleton<Keeper>
 /// </summary>
 public class ScriptTests : GameTest
 {
-    const float frame = 1f / 30;
-
     [Fact]
     public void ASingletonIsFoundInTheScene_AndASecondCopyRemovesItself()
     {
         Keeper first = new GameObject("first").AddComponent<Keeper>();
         Assert.Same(first, Keeper.Instance);
-        EngineHost.Step(frame);
+        EngineHost.Step(Commands.Frame);
 
         GameObject second = new GameObject("second");
         second.AddComponent<Keeper>();
-        EngineHost.Step(frame);
+        EngineHost.Step(Commands.Frame);
         Assert.True(second == null);
         Assert.Same(first, Keeper.Instance);
     }
@@ -74,7 +72,7 @@ public class ScriptTests : GameTest
         bool called = false;
         element.waitCallback = () => called = true;
         element.DoCallback();
-        EngineHost.Step(frame);
+        EngineHost.Step(Commands.Frame);
         Assert.True(called);
     }
 
@@ -86,7 +84,7 @@ public class ScriptTests : GameTest
         mask.enabled = false;
         Demo_UIEffect demo = go.AddComponent<Demo_UIEffect>();
         typeof(Demo_UIEffect).GetField("mask", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(demo, mask);
-        EngineHost.Step(frame);
+        EngineHost.Step(Commands.Frame);
         Assert.True(mask.enabled);
     }
 }
